@@ -38,7 +38,9 @@ namespace KantanGenogramCore.Base
 
         public void Clear()
         {
-            this._cmbLineType.SelectedValue = LineType.FenceSolid;
+            // The value column keeps the enum as its int value, and Mono matches SelectedValue by
+            // Equals, so the int is given.
+            this._cmbLineType.SelectedValue = (int)LineType.FenceSolid;
         }
 
         /// <summary>
