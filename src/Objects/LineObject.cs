@@ -137,7 +137,9 @@ namespace KantanGenogramCore.Objects
         {
             // Only the base class's Point overload is overridden. Contains(int, int) still tests
             // the rectangular Bounds, not the line.
-            return _checkPath.IsVisible(xy);
+            // Mono's libgdiplus cannot widen a path, so there the outline test with the same pen
+            // finds the line.
+            return _checkPath.IsVisible(xy) || _drawPath.IsOutlineVisible(xy, SysConst.LineMouseOverBorderPen);
         }
         /// <summary> 描画用GraphicsPathを作成しなおす。 </summary>
         private void ResetPath()
