@@ -21,32 +21,32 @@ namespace KantanGenogramCore.Config
         private string _footerCenter;
         private string _footerRight;
 
-        /// <summary> 印刷の余白：上(1/10mm単位)を取得する。 </summary>
+        /// <summary> 印刷の余白：上(cm単位)を取得する。 </summary>
         public decimal MarginTop
         {
             get { return _marginTop; }
         }
-        /// <summary> 印刷の余白：左(1/10mm単位)を取得する。 </summary>
+        /// <summary> 印刷の余白：左(cm単位)を取得する。 </summary>
         public decimal MarginLeft
         {
             get { return _marginLeft; }
         }
-        /// <summary> 印刷の余白：右(1/10mm単位)を取得する。 </summary>
+        /// <summary> 印刷の余白：右(cm単位)を取得する。 </summary>
         public decimal MarginRight
         {
             get { return _marginRight; }
         }
-        /// <summary> 印刷の余白：下(1/10mm単位)を取得する。 </summary>
+        /// <summary> 印刷の余白：下(cm単位)を取得する。 </summary>
         public decimal MarginBottom
         {
             get { return _marginBottom; }
         }
-        /// <summary> 印刷の余白：ヘッダー(1/10mm単位)を取得する。 </summary>
+        /// <summary> 印刷の余白：ヘッダー(cm単位)を取得する。 </summary>
         public decimal MarginHeader
         {
             get { return _marginHeader; }
         }
-        /// <summary> 印刷の余白：フッター(1/10mm単位)を取得する。 </summary>
+        /// <summary> 印刷の余白：フッター(cm単位)を取得する。 </summary>
         public decimal MarginFooter
         {
             get { return _marginFooter; }
@@ -90,12 +90,12 @@ namespace KantanGenogramCore.Config
         public PrintSetting()
         {
             // These are the defaults used when there are no saved print settings.
-            _marginTop = 1M;        // 印刷の余白：上(1/10mm単位)
-            _marginLeft = 1M;       // 印刷の余白：左(1/10mm単位)
-            _marginRight = 1M;      // 印刷の余白：右(1/10mm単位)
-            _marginBottom = 1M;     // 印刷の余白：下(1/10mm単位)
-            _marginHeader = 0.2M;   // 印刷の余白：ヘッダー(1/10mm単位)
-            _marginFooter = 0.2M;   // 印刷の余白：フッター(1/10mm単位)
+            _marginTop = 1M;        // 印刷の余白：上(cm単位)
+            _marginLeft = 1M;       // 印刷の余白：左(cm単位)
+            _marginRight = 1M;      // 印刷の余白：右(cm単位)
+            _marginBottom = 1M;     // 印刷の余白：下(cm単位)
+            _marginHeader = 0.2M;   // 印刷の余白：ヘッダー(cm単位)
+            _marginFooter = 0.2M;   // 印刷の余白：フッター(cm単位)
             _resizePrint = true;    // 印刷用紙より大きい場合は縮小する。
             _headerLeft = "";       // ヘッダー左文字列
             _headerCenter = "";     // ヘッダー中央文字列
