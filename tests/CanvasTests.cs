@@ -78,7 +78,16 @@ namespace KantanGenogramCore.Tests
         {
             Assert.True(this.DrawLine(LineType.LineDash, 10, 10, 60, 10));
             Assert.Equal(CanvasMode.Normal, this._canvas.Mode);
-            Assert.True(this.DrawLine(LineType.FenceSolid, 100, 100, 200, 100, 150, 200));
+
+            // The fence palette's default type, clicks on the canvas and a double click, as MainForm joins them.
+            TestHelper.Call(this._form, "fencePalette_MakeClick", null, EventArgs.Empty);
+            Assert.Equal(CanvasMode.Line, this._canvas.Mode);
+            foreach (var p in new[] { new Point(100, 100), new Point(200, 100), new Point(150, 200) })
+            {
+                TestHelper.Call(this._form, "canvas_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+            }
+            TestHelper.Call(this._form, "canvas_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 150, 200, 0));
+            Assert.Equal(CanvasMode.Normal, this._canvas.Mode);
             Assert.Equal("LT:LineDash,[X:10,Y:10],[X:60,Y:10]", this._canvas.GetLineSave()[0].ToString());
             Assert.Equal("LT:FenceSolid,[X:100,Y:100],[X:200,Y:100],[X:150,Y:200]", this._canvas.GetLineSave()[1].ToString());
         }
