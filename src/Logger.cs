@@ -32,7 +32,7 @@ namespace KantanGenogramCore
             }
             try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(SysConst.LogFile));
+                Directory.CreateDirectory(SysConst.UserFolder);
                 File.AppendAllText(SysConst.LogFile,
                     DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + " [" + lv + "] " + message + Environment.NewLine);
             }

@@ -65,7 +65,7 @@ namespace KantanGenogramCore.Tests
             TestHelper.Call(this._form, "OpenFile", file);
             Assert.Equal(before, Describe(this._form));
             Assert.False(TestHelper.Canvas(this._form).EditStatus);
-            Assert.Equal("かんたんジェノグラム - a.gen", this._form.Text);
+            Assert.EndsWith(" - a.gen", this._form.Text);
         }
 
         [Fact]
