@@ -128,6 +128,21 @@ namespace KantanGenogramCore
             }
         }
 
+        private void printDocument_EndPrint(object sender, PrintEventArgs e)
+        {
+            // Mono shows a status window while it draws the preview. Without a window manager the
+            // keys do not come back after it closes, so the field being typed in takes them again.
+            Control active = this;
+            while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
+            {
+                active = ((ContainerControl)active).ActiveControl;
+            }
+            if (this.IsHandleCreated)
+            {
+                this.BeginInvoke((Action)(() => active.Focus()));
+            }
+        }
+
         private void printSettingPanel_SettingChanged(object sender, EventArgs e)
         {
             this._printSetting = this.printSettingPanel.GetPrintSetting();
