@@ -28,9 +28,11 @@ namespace KantanGenogramCore.Base
             base.OnPaintBackground(e);
             if (_borderColor != Color.Empty)
             {
-                // Width-1 and Height-1 keep the 1px outline inside the client area. The Pen made
-                // here is never disposed.
-                e.Graphics.DrawRectangle(new Pen(_borderColor), 0, 0, this.Width-1, this.Height-1);
+                // Width-1 and Height-1 keep the 1px outline inside the client area.
+                using (var pen = new Pen(_borderColor))
+                {
+                    e.Graphics.DrawRectangle(pen, 0, 0, this.Width-1, this.Height-1);
+                }
             }
         }
         /// <summary> 描画範囲変更時処理 </summary>
