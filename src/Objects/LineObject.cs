@@ -208,8 +208,10 @@ namespace KantanGenogramCore.Objects
             // drawing at (Bounds.X, Bounds.Y) gives a zero shift.
             m.Translate(-_bounds.X + x, -_bounds.Y + y);
             path.Transform(m);
+            m.Dispose();
 
             g.DrawPath(this.GetPen(), path);
+            path.Dispose();
         }
         /// <summary> 指定したGraphicsオブジェクトに描画する。 </summary>
         public override void Paint(Graphics g)
