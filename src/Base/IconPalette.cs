@@ -179,5 +179,16 @@ namespace KantanGenogramCore.Base
                     _img.Width, _img.Height);
             }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            // _g draws into _img, so both are released together.
+            if (disposing && _img != null)
+            {
+                _g.Dispose(); _g = null;
+                _img.Dispose(); _img = null;
+            }
+            base.Dispose(disposing);
+        }
     }
 }
