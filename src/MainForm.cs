@@ -538,8 +538,8 @@ namespace KantanGenogramCore
                     }
 
                     ImgHelper.SaveImg(img, fileName, type);
-                    img.Dispose();
                 }
+                img.Dispose();
             }
             catch(Exception ex)
             {
