@@ -652,6 +652,7 @@ namespace KantanGenogramCore
                     this.canvas.EditStatus = true;
                 }
 
+                form.Dispose();
                 img.Dispose();
             }
             catch (Exception ex)
