@@ -78,9 +78,9 @@ namespace KantanGenogramCore.Base
             int c = 0;
             foreach (IconSetting iconSetting in iconSettings)
             {
-                int _row = c / cols, _col = c % cols;
-                int x = _col * IconSize + IconPadL;
-                int y = _row * IconSize + IconPadL;
+                int row = c / cols, col = c % cols;
+                int x = col * IconSize + IconPadL;
+                int y = row * IconSize + IconPadL;
 
                 IconObject icon = new IconObject(iconSetting);
                 icon.X = x; icon.Y = y;
@@ -100,17 +100,17 @@ namespace KantanGenogramCore.Base
         private void IconHover(Point xy)
         {
             //マウスがアイコンか
-            IconObject isMouseOver = _icons.Find(i => { return i.Contains(xy); });
-            IconObject isIconOver = _icons.Find(i => { return i.State == ObjectState.Over; }); ;
+            IconObject mouseOverIcon = _icons.Find(i => { return i.Contains(xy); });
+            IconObject hoverIcon = _icons.Find(i => { return i.State == ObjectState.Over; });
             // If the hovered icon has not changed, the whole redraw is skipped. This also covers
             // the case where both lookups return null.
-            if (isMouseOver == isIconOver) { return; }
+            if (mouseOverIcon == hoverIcon) { return; }
 
             //描画を更新
             _g.Clear(Color.Transparent);
             foreach (IconObject icon in _icons)
             {
-                icon.Hover(isMouseOver == icon);
+                icon.Hover(mouseOverIcon == icon);
                 icon.Paint(_g);
             }
             this.Refresh();
@@ -131,7 +131,7 @@ namespace KantanGenogramCore.Base
         {
             // An empty list gives 0 rows, and that is raised to 1 so the bitmap never has zero
             // height.
-            int row = (int)Math.Ceiling((decimal)count / (decimal)cols);
+            int row = (int)Math.Ceiling((decimal)count / cols);
             if (row < 1) { row = 1; }
             return row;
         }
