@@ -48,8 +48,7 @@ namespace KantanGenogramCore.Objects
         {
             // Only the shared IconSetting is carried over. Position and state reset to defaults,
             // so the caller has to place the copy.
-            var newIcon = new IconObject(_iconSetting);
-            return newIcon;
+            return new IconObject(_iconSetting);
         }
         /// <summary> 指定したGraphicsオブジェクトに描画する。(オブジェクトの枠、状態による枠線なし。他のオブジェクトのコピー時の元情報取得に使用。) </summary>
         public override void Draw(Graphics g, int x, int y)

@@ -420,12 +420,10 @@ namespace KantanGenogramCore.Save
 
             foreach (XmlNode icon in xml.SelectNodes("/save/icons/icon"))
             {
-                IconSave tmp = new IconSave(
+                _iconSaves.Add(new IconSave(
                     icon["id"].InnerText,
                     int.Parse(icon["x"].InnerText),
-                    int.Parse(icon["y"].InnerText));
-
-                _iconSaves.Add(tmp);
+                    int.Parse(icon["y"].InnerText)));
             }
 
             // Older files stored lines as fence elements; they end up in the same list as newer
@@ -490,12 +488,10 @@ namespace KantanGenogramCore.Save
 
             foreach (XmlNode icon in xml.SelectNodes("/save/icons/icon"))
             {
-                IconSave tmp = new IconSave(
+                _iconSaves.Add(new IconSave(
                     icon["id"].InnerText,
                     int.Parse(icon["x"].InnerText),
-                    int.Parse(icon["y"].InnerText));
-
-                _iconSaves.Add(tmp);
+                    int.Parse(icon["y"].InnerText)));
             }
 
             foreach (XmlNode line in xml.SelectNodes("/save/lines/line"))
