@@ -671,8 +671,7 @@ namespace KantanGenogramCore
                 Msgs.ShowWarnCopyEmpty();
                 return;
             }
-            if (img != null)
-                Clipboard.SetImage(img);
+            Clipboard.SetImage(img);
         }
 
         #endregion

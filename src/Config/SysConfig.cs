@@ -82,7 +82,7 @@ namespace KantanGenogramCore.Config
         {
             try
             {
-                XmlDocument xml = new System.Xml.XmlDocument();
+                XmlDocument xml = new XmlDocument();
                 // Turning off the resolver stops external DTDs and entities from being fetched
                 // while the file loads.
                 xml.XmlResolver = null;
