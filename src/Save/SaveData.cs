@@ -231,10 +231,10 @@ namespace KantanGenogramCore.Save
 
             foreach (LineSave line in lines)
             {
-                XmlElement tmp_fence;
-                tmp_fence = xml.CreateElement("line");
-                tmp_fence.AppendChild(xml.CreateElement("line-type"));
-                tmp_fence["line-type"].InnerText = ((int)line.LineType).ToString();
+                XmlElement tmp_line;
+                tmp_line = xml.CreateElement("line");
+                tmp_line.AppendChild(xml.CreateElement("line-type"));
+                tmp_line["line-type"].InnerText = ((int)line.LineType).ToString();
 
                 foreach (Point p in line.LinePoints)
                 {
@@ -244,10 +244,10 @@ namespace KantanGenogramCore.Save
                     tmp_p.AppendChild(xml.CreateElement("y"));
                     tmp_p["x"].InnerText = p.X.ToString();
                     tmp_p["y"].InnerText = p.Y.ToString();
-                    tmp_fence.AppendChild(tmp_p);
+                    tmp_line.AppendChild(tmp_p);
                 }
 
-                save["lines"].AppendChild(tmp_fence);
+                save["lines"].AppendChild(tmp_line);
             }
 
             foreach (TextSave text in texts)
