@@ -462,7 +462,7 @@ namespace KantanGenogramCore
         {
             // Unsaved edits get the stronger discard prompt. Either prompt returning false keeps
             // the current diagram.
-            if (this.canvas.EditStatus ? !Msgs.ShowConfirmDiscard2() : !Msgs.ShowConfirmDiscard())
+            if (this.canvas.EditStatus ? !Msgs.ShowConfirmDiscardNew() : !Msgs.ShowConfirmDiscard())
             {
                 return;
             }
@@ -726,7 +726,7 @@ namespace KantanGenogramCore
 
         private void picLogo_Click(object sender, EventArgs e)
         {
-            SplashScreen.ShowSplash2();
+            SplashScreen.ShowSplashUntilClick();
         }
 
     }

@@ -81,7 +81,7 @@ namespace KantanGenogramCore
 
         /// <summary> 編集中の内容を破棄して新規作成する確認。 </summary>
         /// <returns>True:破棄して新規作成する</returns>
-        public static bool ShowConfirmDiscard2()
+        public static bool ShowConfirmDiscardNew()
         {
             return ShowConfirm("編集中の内容は保存されていません。\n内容を破棄して、新しいジェノグラムを作成しますか？", MessageBoxIcon.Warning);
         }

@@ -18,7 +18,7 @@ namespace KantanGenogramCore
         }
 
         /// <summary> スプラッシュを表示する。（クリックされるまで閉じない） </summary>
-        public static void ShowSplash2()
+        public static void ShowSplashUntilClick()
         {
             new SplashScreen().Show();
         }
