@@ -26,7 +26,7 @@ namespace KantanGenogramCore
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this._timer = new System.Windows.Forms.Timer(this.components);
-            this.borderPanel2 = new KantanGenogramCore.Base.BorderPanel();
+            this.pnlButtonBase = new KantanGenogramCore.Base.BorderPanel();
             this.btnSetting = new KantanGenogramCore.Base.FlatButton();
             this.btnNew = new KantanGenogramCore.Base.FlatButton();
             this.btnClipboard = new KantanGenogramCore.Base.FlatButton();
@@ -35,9 +35,9 @@ namespace KantanGenogramCore
             this.btnOpen = new KantanGenogramCore.Base.FlatButton();
             this.picLogo = new System.Windows.Forms.PictureBox();
             this.btnPrint = new KantanGenogramCore.Base.FlatButton();
-            this.borderPanel1 = new KantanGenogramCore.Base.BorderPanel();
+            this.pnlFenceBase = new KantanGenogramCore.Base.BorderPanel();
             this.fencePalette = new KantanGenogramCore.Base.FencePalette();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.picFence = new System.Windows.Forms.PictureBox();
             this.pnlTextBase = new KantanGenogramCore.Base.BorderPanel();
             this.textPalette = new KantanGenogramCore.Base.TextPalette();
             this.picText = new System.Windows.Forms.PictureBox();
@@ -49,10 +49,10 @@ namespace KantanGenogramCore
             this.canvas = new KantanGenogramCore.Base.Canvas();
             this.picCanvas = new System.Windows.Forms.PictureBox();
             this.statusStrip.SuspendLayout();
-            this.borderPanel2.SuspendLayout();
+            this.pnlButtonBase.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).BeginInit();
-            this.borderPanel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.pnlFenceBase.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.picFence)).BeginInit();
             this.pnlTextBase.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picText)).BeginInit();
             this.pnlIconBase.SuspendLayout();
@@ -99,24 +99,24 @@ namespace KantanGenogramCore
             this._timer.Interval = 500;
             this._timer.Tick += new System.EventHandler(this._timer_Tick);
             // 
-            // borderPanel2
+            // pnlButtonBase
             // 
-            this.borderPanel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.pnlButtonBase.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.borderPanel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(255)))), ((int)(((byte)(209)))));
-            this.borderPanel2.BorderColor = System.Drawing.Color.LightGray;
-            this.borderPanel2.Controls.Add(this.btnSetting);
-            this.borderPanel2.Controls.Add(this.btnNew);
-            this.borderPanel2.Controls.Add(this.btnClipboard);
-            this.borderPanel2.Controls.Add(this.btnSave);
-            this.borderPanel2.Controls.Add(this.btnImageSave);
-            this.borderPanel2.Controls.Add(this.btnOpen);
-            this.borderPanel2.Controls.Add(this.picLogo);
-            this.borderPanel2.Controls.Add(this.btnPrint);
-            this.borderPanel2.Location = new System.Drawing.Point(210, 8);
-            this.borderPanel2.Name = "borderPanel2";
-            this.borderPanel2.Size = new System.Drawing.Size(769, 53);
-            this.borderPanel2.TabIndex = 3;
+            this.pnlButtonBase.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(243)))), ((int)(((byte)(255)))), ((int)(((byte)(209)))));
+            this.pnlButtonBase.BorderColor = System.Drawing.Color.LightGray;
+            this.pnlButtonBase.Controls.Add(this.btnSetting);
+            this.pnlButtonBase.Controls.Add(this.btnNew);
+            this.pnlButtonBase.Controls.Add(this.btnClipboard);
+            this.pnlButtonBase.Controls.Add(this.btnSave);
+            this.pnlButtonBase.Controls.Add(this.btnImageSave);
+            this.pnlButtonBase.Controls.Add(this.btnOpen);
+            this.pnlButtonBase.Controls.Add(this.picLogo);
+            this.pnlButtonBase.Controls.Add(this.btnPrint);
+            this.pnlButtonBase.Location = new System.Drawing.Point(210, 8);
+            this.pnlButtonBase.Name = "pnlButtonBase";
+            this.pnlButtonBase.Size = new System.Drawing.Size(769, 53);
+            this.pnlButtonBase.TabIndex = 3;
             // 
             // btnSetting
             // 
@@ -221,17 +221,17 @@ namespace KantanGenogramCore
             this.btnPrint.TabStop = false;
             this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             // 
-            // borderPanel1
+            // pnlFenceBase
             // 
-            this.borderPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.borderPanel1.BackgroundImage = global::KantanGenogramCore.Properties.Resources.icon_p_back;
-            this.borderPanel1.BorderColor = System.Drawing.Color.Empty;
-            this.borderPanel1.Controls.Add(this.fencePalette);
-            this.borderPanel1.Controls.Add(this.pictureBox1);
-            this.borderPanel1.Location = new System.Drawing.Point(5, 541);
-            this.borderPanel1.Name = "borderPanel1";
-            this.borderPanel1.Size = new System.Drawing.Size(199, 136);
-            this.borderPanel1.TabIndex = 2;
+            this.pnlFenceBase.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.pnlFenceBase.BackgroundImage = global::KantanGenogramCore.Properties.Resources.icon_p_back;
+            this.pnlFenceBase.BorderColor = System.Drawing.Color.Empty;
+            this.pnlFenceBase.Controls.Add(this.fencePalette);
+            this.pnlFenceBase.Controls.Add(this.picFence);
+            this.pnlFenceBase.Location = new System.Drawing.Point(5, 541);
+            this.pnlFenceBase.Name = "pnlFenceBase";
+            this.pnlFenceBase.Size = new System.Drawing.Size(199, 136);
+            this.pnlFenceBase.TabIndex = 2;
             // 
             // fencePalette
             // 
@@ -243,15 +243,15 @@ namespace KantanGenogramCore
             this.fencePalette.TabIndex = 0;
             this.fencePalette.MakeClick += new System.EventHandler(this.fencePalette_MakeClick);
             // 
-            // pictureBox1
+            // picFence
             // 
-            this.pictureBox1.Image = global::KantanGenogramCore.Properties.Resources.line_pallet;
-            this.pictureBox1.Location = new System.Drawing.Point(10, 10);
-            this.pictureBox1.Margin = new System.Windows.Forms.Padding(10);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(142, 28);
-            this.pictureBox1.TabIndex = 8;
-            this.pictureBox1.TabStop = false;
+            this.picFence.Image = global::KantanGenogramCore.Properties.Resources.line_pallet;
+            this.picFence.Location = new System.Drawing.Point(10, 10);
+            this.picFence.Margin = new System.Windows.Forms.Padding(10);
+            this.picFence.Name = "picFence";
+            this.picFence.Size = new System.Drawing.Size(142, 28);
+            this.picFence.TabIndex = 8;
+            this.picFence.TabStop = false;
             // 
             // pnlTextBase
             // 
@@ -382,8 +382,8 @@ namespace KantanGenogramCore
             this.BackgroundImage = global::KantanGenogramCore.Properties.Resources.main_back;
             this.ClientSize = new System.Drawing.Size(984, 702);
             this.Controls.Add(this.statusStrip);
-            this.Controls.Add(this.borderPanel2);
-            this.Controls.Add(this.borderPanel1);
+            this.Controls.Add(this.pnlButtonBase);
+            this.Controls.Add(this.pnlFenceBase);
             this.Controls.Add(this.pnlTextBase);
             this.Controls.Add(this.pnlIconBase);
             this.Controls.Add(this.pnlCanvasBase);
@@ -398,10 +398,10 @@ namespace KantanGenogramCore
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MainForm_KeyDown);
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
-            this.borderPanel2.ResumeLayout(false);
+            this.pnlButtonBase.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picLogo)).EndInit();
-            this.borderPanel1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.pnlFenceBase.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.picFence)).EndInit();
             this.pnlTextBase.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picText)).EndInit();
             this.pnlIconBase.ResumeLayout(false);
@@ -437,10 +437,10 @@ namespace KantanGenogramCore
         private System.Windows.Forms.PrintDialog printDialog;
         private KantanGenogramCore.Base.FlatButton btnClipboard;
         private KantanGenogramCore.Base.FlatButton btnSetting;
-        private KantanGenogramCore.Base.BorderPanel borderPanel1;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private KantanGenogramCore.Base.BorderPanel pnlFenceBase;
+        private System.Windows.Forms.PictureBox picFence;
         private KantanGenogramCore.Base.FencePalette fencePalette;
-        private KantanGenogramCore.Base.BorderPanel borderPanel2;
+        private KantanGenogramCore.Base.BorderPanel pnlButtonBase;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel statusLabel;
         private System.Windows.Forms.Timer _timer;
