@@ -74,7 +74,7 @@ namespace KantanGenogramCore.Config
             }
         }
         /// <summary>
-        /// 読込ファイトを読み込む。
+        /// 読込ファイルを読み込む。
         /// </summary>
         /// <param name="xmlFile">読込ファイルのパス情報</param>
         /// <returns>True:読み込みOK</returns>

@@ -70,14 +70,14 @@ namespace KantanGenogramCore.Objects
         {
             return _bounds.Contains(xy);
         }
-        /// <summary> 選択状態を設定する。(false:選択解除 / ture:選択状態) </summary>
+        /// <summary> 選択状態を設定する。(false:選択解除 / true:選択状態) </summary>
         public void SelectObject(bool select)
         {
             // Deselecting goes straight to None, even while the pointer is still over the object.
             // The hover border only comes back on the next Hover(true).
             _state = select ? ObjectState.Selected : ObjectState.None;
         }
-        /// <summary> マウスポインタ状態を設定する。(false:MouseOut / ture:MouseOver) </summary>
+        /// <summary> マウスポインタ状態を設定する。(false:MouseOut / true:MouseOver) </summary>
         public void Hover(bool enter)
         {
             // 選択状態は「MouseOver」にしない。

@@ -83,7 +83,7 @@ namespace KantanGenogramCore.Objects
             // 描画範囲の計算
             _bounds = Rectangle.Round(_drawPath.GetBounds());
         }
-        /// <summary> 指定値背次の線オブジェクトが囲であるか判定する。 </summary>
+        /// <summary> この線オブジェクトが囲であるか判定する。 </summary>
         private bool IsFence()
         {
             return _lineType == LineType.FenceSolid || _lineType == LineType.FenceDash;
@@ -93,7 +93,7 @@ namespace KantanGenogramCore.Objects
         {
             return lineType == LineType.FenceSolid || lineType == LineType.FenceDash;
         }
-        /// <summary> 指定値背次の線オブジェクトが線であるか判定する。 </summary>
+        /// <summary> この線オブジェクトが線であるか判定する。 </summary>
         private bool IsLine()
         {
             return _lineType == LineType.LineSolid || _lineType == LineType.LineDash;
