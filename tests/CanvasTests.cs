@@ -10,7 +10,7 @@ using Xunit;
 
 namespace KantanGenogramCore.Tests
 {
-    /// <summary> Jobs 2 to 5: the canvas as MainForm uses it. </summary>
+    /// <summary> The canvas as MainForm uses it. </summary>
     public class CanvasTests : IDisposable
     {
         private readonly MainForm _form = TestHelper.NewMainForm();

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace KantanGenogramCore.Tests
 {
-    /// <summary> Jobs 6 to 10, 13 and 16: the diagram as a file, an image, the clipboard and XML, through MainForm. </summary>
+    /// <summary> The diagram as a file, an image, the clipboard and XML, through MainForm. </summary>
     public class MainFormTests : IDisposable
     {
         private readonly MainForm _form = TestHelper.NewMainForm();

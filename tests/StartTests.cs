@@ -8,7 +8,7 @@ using Xunit;
 
 namespace KantanGenogramCore.Tests
 {
-    /// <summary> Jobs 1, 14 and 15: the start, the licence check, the splash and the news (the stand-in server running). </summary>
+    /// <summary> The start, the licence check, the splash and the news (the stand-in server running). </summary>
     public class StartTests : IDisposable
     {
         public void Dispose()
