@@ -133,7 +133,7 @@ namespace KantanGenogramCore
         /// </summary>
         private void SetTitle()
         {
-            this.Text = "かんたんジェノグラム - " + System.IO.Path.GetFileName(this._saveFileName);
+            this.Text = "かんたんジェノグラム - " + Path.GetFileName(this._saveFileName);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace KantanGenogramCore
             try
             {
                 // The extension is stripped because the dialog filter supplies .gen.
-                this.saveFileDialog.FileName = System.IO.Path.GetFileNameWithoutExtension(this._saveFileName);
+                this.saveFileDialog.FileName = Path.GetFileNameWithoutExtension(this._saveFileName);
 
                 if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
@@ -581,7 +581,7 @@ namespace KantanGenogramCore
         {
             try
             {
-                this.openFileDialog.FileName = System.IO.Path.GetFileNameWithoutExtension(this._saveFileName);
+                this.openFileDialog.FileName = Path.GetFileNameWithoutExtension(this._saveFileName);
 
                 if (this.openFileDialog.ShowDialog() == DialogResult.OK)
                 {
